@@ -1,0 +1,29 @@
+using Ac.Mui;
+
+namespace JaltaTia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.F
+{
+
+    /// <summary>
+    /// Start and end connection tab for the outer sheathing. It shares its TAG with the other
+    /// end-connection tabs.
+    /// </summary>
+    public class FreeStartEndOuter : MouseMoveChangeImageTabBase
+    {
+
+        public FreeStartEndOuter() : base()
+        {
+            TAG = "PartEndConnectionSettingsTab";
+            DisplayName = Localization.GetString("globalCaptionStartEndConnectionOuterSheathing");
+            BaseImagePath = @"pack://application:,,,/JaltaTia.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\EndConnection\Start-End-Connection-Outer\";
+            BaseImageName = "EndConnectionTree_Tab2";
+            // Runs after the folder and stem are set, so that the default previews resolve.
+            SetDefaultImages();
+        }
+
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+
+        }
+
+    }
+}
