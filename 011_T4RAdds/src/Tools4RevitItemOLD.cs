@@ -94,7 +94,7 @@ using JaltaTia.Utilities;namespace JaltaTia.T4RAdds
             {
                 try
                 {
-                    Tallenex.Gui.Controls.HttpLinkLauncher.OpenLink(toolBuyLink);
+                    JaltaTia.Utilities.WebUtils.HttpLinkLauncher.OpenLink(toolBuyLink);
                 }
                 catch
                 {

@@ -9,8 +9,8 @@ namespace JaltaTia.Revit.SmartSheets.Classes
         public int OriginalNumberLength { get; set; }
 
         /// <summary>
-        /// Returns at most two zeros, whatever the gap: with OriginalNumberLength 3, 7 gives "00",
-        /// 42 gives "0", 123 gives "".
+        /// Returns the zeros that pad the number to OriginalNumberLength: with 3, 7 gives "00",
+        /// 42 gives "0", 123 gives ""; with 5, 7 gives "0000".
         /// </summary>
         public string GetStringToPad(int number) 
         {
@@ -18,7 +18,7 @@ namespace JaltaTia.Revit.SmartSheets.Classes
             if (OriginalNumberLength - numberString.Length == 1)
                 return "0";
             else if (OriginalNumberLength - numberString.Length > 1)
-                return "00";
+                return new string('0', OriginalNumberLength - numberString.Length);
             else return "";
         }
          

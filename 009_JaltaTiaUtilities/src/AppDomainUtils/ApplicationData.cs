@@ -142,7 +142,7 @@ namespace JaltaTia.Utilities.AppDomainUtils
                 }
             }
             // FileName is reused to hold the full path. The indexed names below are built from
-            // this path, so they keep the same folder.
+            // the bare name, in the same folder.
             FileName = destinationPathNew + "\\" + name;
             if (System.IO.File.Exists(FileName))
             {
@@ -164,7 +164,7 @@ namespace JaltaTia.Utilities.AppDomainUtils
                             i = 1;
                             do
                             {
-                                string name2 = System.IO.Path.GetFileNameWithoutExtension(FileName) + i.ToString() + System.IO.Path.GetExtension(FileName);
+                                string name2 = System.IO.Path.GetFileNameWithoutExtension(name) + i.ToString() + System.IO.Path.GetExtension(name);
                                 FileName = System.IO.Path.Combine(destinationPathNew, name2);
                                 i++;
                             } while (System.IO.File.Exists(FileName));
@@ -174,7 +174,7 @@ namespace JaltaTia.Utilities.AppDomainUtils
                         i = 1;
                         do
                         {
-                            string name2 = System.IO.Path.GetFileNameWithoutExtension(FileName) + i.ToString() + System.IO.Path.GetExtension(FileName);
+                            string name2 = System.IO.Path.GetFileNameWithoutExtension(name) + i.ToString() + System.IO.Path.GetExtension(name);
                             FileName = System.IO.Path.Combine(destinationPathNew, name2);
                             i++;
                         } while (System.IO.File.Exists(FileName));

@@ -65,9 +65,9 @@ namespace JaltaTia.Utilities.ColorUtilities
                 // m is the smallest channel, so sv is the relative spread. v > 0 is checked above,
                 // so this division never divides by zero.
                 sv = (v - m) / v;
-                // H is expected in 0..1 and picks one of six sextants. H = 1.0 gives sextant 6,
-                // which no case matches, so the colour stays grey.
-                H *= 6.0;
+                // H is expected in 0..1 and picks one of six sextants. H = 1.0 is the same hue as
+                // 0, so it wraps round to sextant 0.
+                H = (H * 6.0) % 6.0;
                 int iSextant = (int)H;
                 sextant = iSextant;
                 fract = H - sextant;

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using JaltaTia.Utilities;
-using Ac.Gui.Controls;
+using JaltaTia.Utilities.WebUtils;
 
 namespace JaltaTia.T4RAdds
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Ac.Mui;
-using JaltaTia.T4RAdds.Utils;
 using JaltaTia.T4RAdds.Properties;
 
 namespace JaltaTia.T4RAdds
@@ -73,7 +72,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionExcel2Revit"),
                                     "http://www.vendor.example/products/tools4revit/excel2r",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.Excel2R_logo_170x40,
+                                    Properties.Resources.Excel2R_logo_170x40,
                                     null);
             AllTools[GlobalConstants.T4RAddons].Add(panel010);
 
@@ -82,7 +81,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionSortMark"),
                                     "http://www.vendor.example/products/tools4revit/sort-mark",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.Sort_Mark_logo_170x40,
+                                    Properties.Resources.Sort_Mark_logo_170x40,
                                     null);
             AllTools[GlobalConstants.T4RAddons].Add(panel011);
 
@@ -91,7 +90,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionDynamicLegend"),
                                     "http://www.vendor.example/products/tools4revit/dynamic-legend",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.Dynamic_Legend_logo_170x40,
+                                    Properties.Resources.Dynamic_Legend_logo_170x40,
                                     null);
             AllTools[GlobalConstants.T4RAddons].Add(panel012);
 
@@ -100,7 +99,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionSmartSheets"),
                                     "http://www.vendor.example/products/tools4revit/smart-sheets",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.Smart_Sheets_logo_170x40,
+                                    Properties.Resources.Smart_Sheets_logo_170x40,
                                     null);
             AllTools[GlobalConstants.T4RAddons].Add(panel013);
 
@@ -109,7 +108,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionQuickDimension"),
                                     "http://www.vendor.example/products/tools4revit/quick-dimensions",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.Quick_Dimensions_logo_170x40,
+                                    Properties.Resources.Quick_Dimensions_logo_170x40,
                                     null);
             AllTools[GlobalConstants.T4RAddons].Add(panel014);
 
@@ -118,7 +117,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionSmartFloors"),
                                     "http://www.vendor.example/products/tools4revit/smart-floors",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.Smart_Floors_logo_170x40,
+                                    Properties.Resources.Smart_Floors_logo_170x40,
                                     null);
             AllTools[GlobalConstants.T4RAddons].Add(panel015);
 
@@ -127,7 +126,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionSmartWalls"),
                                     "http://www.vendor.example/products/tools4revit/smart-walls",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.Smart_Walls_logo_170x40,
+                                    Properties.Resources.Smart_Walls_logo_170x40,
                                     null);
             AllTools[GlobalConstants.T4RAddons].Add(panel016);
             
@@ -136,7 +135,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionSortCope"),
                                     "http://www.vendor.example/products/tools4revit/sortcope",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.Sort_and_Cope_logo_170x40,
+                                    Properties.Resources.Sort_and_Cope_logo_170x40,
                                     null);
             AllTools[GlobalConstants.T4RAddons].Add(panel017);
 
@@ -145,7 +144,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionRASManager"),
                                     "http://www.vendor.example/products/tools4revit/ras-manager",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.RAS_Manager_logo_170x40,
+                                    Properties.Resources.RAS_Manager_logo_170x40,
                                     null);
             AllTools[GlobalConstants.T4RAddons].Add(panel018);
 
@@ -154,7 +153,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionUValue"),
                                     "http://www.vendor.example/products/tools4revit/u-value",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.U_Value_logo_170x40,
+                                    Properties.Resources.U_Value_logo_170x40,
                                     null);
             AllTools[GlobalConstants.T4RAddons].Add(panel019);
 
@@ -169,7 +168,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionCutOpeningLT"),
                                     "http://www.vendor.example/products/tools4revit/cut-opening-free",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.Cut_Opening_Free_logo_170x40,
+                                    Properties.Resources.Cut_Opening_Free_logo_170x40,
                                     null);
             AllTools[GlobalConstants.T4RFreeAddons].Add(panel020);
 
@@ -178,7 +177,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionSmartBrowserFree"),
                                     "http://www.vendor.example/products/tools4revit/smart-browser-free",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.Smart_Browser_Free_logo_170x40,
+                                    Properties.Resources.Smart_Browser_Free_logo_170x40,
                                     null);
             AllTools[GlobalConstants.T4RFreeAddons].Add(panel021);
 
@@ -266,7 +265,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionSmartDetails"),
                                     "http://www.vendor.example/products/bim-solutions/smart-details",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.smartdetails17x41,
+                                    Properties.Resources.smartdetails17x41,
                                     null);
             AllTools[GlobalConstants.SmartDetails].Add(panel000);
 
@@ -279,7 +278,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionBimTreeManager"),
                                     "http://www.vendor.example/products/bim-solutions/bim-tree-manager",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.BIM_Tree_logo_170x41,
+                                    Properties.Resources.BIM_Tree_logo_170x41,
                                     null);
             AllTools[GlobalConstants.BimTreeManager].Add(panel010);
 
@@ -292,7 +291,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionSmartAssemblies"),
                                     "http://www.vendor.example/products/bim-solutions/smart-assemblies",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.Smart_Assemblies_logo_170x40,
+                                    Properties.Resources.Smart_Assemblies_logo_170x40,
                                     null);
             AllTools[GlobalConstants.SmartAssemblies].Add(panel020);
 
@@ -305,7 +304,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionCutOpeningPro"),
                                     "http://www.vendor.example/products/bim-solutions/cut-opening",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.Cut_Opening_logo_170x41,
+                                    Properties.Resources.Cut_Opening_logo_170x41,
                                     null);
             AllTools[GlobalConstants.CutOpeningPro].Add(panel030);
 
@@ -318,7 +317,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionSmartBrowserPro"),
                                     "http://www.vendor.example/products/bim-solutions/smart-browser-manage",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.Smart_Browser_Manage_logo_170x41,
+                                    Properties.Resources.Smart_Browser_Manage_logo_170x41,
                                     null);
             AllTools[GlobalConstants.SmartBrowserPro].Add(panel040);
 
@@ -331,7 +330,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionInsertElements"),
                                     "http://www.vendor.example/products/bim-solutions/insert-elements",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.Insert_Elements_logo_170x40,
+                                    Properties.Resources.Insert_Elements_logo_170x40,
                                     null);
             AllTools[GlobalConstants.InsertElements].Add(panel050);
 
@@ -344,7 +343,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionBuildingEnergy"),
                                     "http://www.vendor.example/products/bim-solutions/building-energy",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.Building_Energy_logo_170x41,
+                                    Properties.Resources.Building_Energy_logo_170x41,
                                     null);
             AllTools[GlobalConstants.SustainableDesign].Add(panel060);
 
@@ -359,7 +358,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionRHeating"),
                                     "http://www.vendor.example/products/bim-solutions/mep-engineering-r-heating",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.R_Heating_logo_170x41,
+                                    Properties.Resources.R_Heating_logo_170x41,
                                     null);
             AllTools[GlobalConstants.MEPEngineeringPro].Add(panel070);
 
@@ -368,7 +367,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionSmartHangers"),
                                     "http://www.vendor.example/products/bim-solutions/mep-engineering-smart-hangers",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.Smart_Hangers_logo_170x41,
+                                    Properties.Resources.Smart_Hangers_logo_170x41,
                                     null);
             AllTools[GlobalConstants.MEPEngineeringPro].Add(panel071);
 
@@ -377,7 +376,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionSmartDiffuser"),
                                     "http://www.vendor.example/products/bim-solutions/mep-engineering-smart-diffusers",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.Smart_Diffusers_logo_170x41,
+                                    Properties.Resources.Smart_Diffusers_logo_170x41,
                                     null);
             AllTools[GlobalConstants.MEPEngineeringPro].Add(panel072);
 
@@ -386,7 +385,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionSmartSprinklers"),
                                     "http://www.vendor.example/products/bim-solutions/mep-engineering-smart-sprinklers",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.Smart_Sprinklers_logo_170x41,
+                                    Properties.Resources.Smart_Sprinklers_logo_170x41,
                                     null);
             AllTools[GlobalConstants.MEPEngineeringPro].Add(panel073);
 
@@ -401,7 +400,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionWall"),
                                     "http://www.vendor.example/products/bim-solutions/wood-framing-floor",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.Wood_Floor_logo_170x41,
+                                    Properties.Resources.Wood_Floor_logo_170x41,
                                     null);
             AllTools[GlobalConstants.WoodFraming].Add(panel080);
 
@@ -410,7 +409,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionWall"),
                                     "http://www.vendor.example/products/bim-solutions/wood-framing-wall",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.Wood_Wall_logo_170x41,
+                                    Properties.Resources.Wood_Wall_logo_170x41,
                                     null);
             AllTools[GlobalConstants.WoodFraming].Add(panel081);
 
@@ -419,7 +418,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionTruss"),
                                     "http://www.vendor.example/products/bim-solutions/wood-framing-trussrt",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.Wood_Truss_RT_logo_170x41,
+                                    Properties.Resources.Wood_Truss_RT_logo_170x41,
                                     null);
             AllTools[GlobalConstants.WoodFraming].Add(panel082);
 
@@ -428,7 +427,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionRafter"),
                                     "http://www.vendor.example/products/bim-solutions/wood-framing-rafter",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.Wood_Rafter_logo_170x41,
+                                    Properties.Resources.Wood_Rafter_logo_170x41,
                                     null);
             AllTools[GlobalConstants.WoodFraming].Add(panel083);
 
@@ -443,7 +442,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionFloorM"),
                                     "http://www.vendor.example/products/bim-solutions/metal-framing-floor",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.Metal_Floor_logo_170x41,
+                                    Properties.Resources.Metal_Floor_logo_170x41,
                                     null);
             AllTools[GlobalConstants.MetalFramingPRO].Add(panel090);
 
@@ -452,7 +451,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionWallM"),
                                     "http://www.vendor.example/products/bim-solutions/metal-framing-wall",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.Metal_Wall_170x40,
+                                    Properties.Resources.Metal_Wall_170x40,
                                     null);
             AllTools[GlobalConstants.MetalFramingPRO].Add(panel091);
 
@@ -461,7 +460,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionTrussM"),
                                     "http://www.vendor.example/products/bim-solutions/metal-framing-truss",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.Metal_Truss_170x41,
+                                    Properties.Resources.Metal_Truss_170x41,
                                     null);
             AllTools[GlobalConstants.MetalFramingPRO].Add(panel092);
 
@@ -470,7 +469,7 @@ namespace JaltaTia.T4RAdds
                                     Localization.GetString("labelProductDescriptionRafterM"),
                                     "http://www.vendor.example/products/bim-solutions/metal-framing-rafter",
                                     Localization.GetString("buttonReadMore"),
-                                    Resources.Metal_Rafter_logo_170x40,
+                                    Properties.Resources.Metal_Rafter_logo_170x40,
                                     null);
             AllTools[GlobalConstants.MetalFramingPRO].Add(panel093);
 
