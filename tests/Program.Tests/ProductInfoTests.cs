@@ -59,6 +59,8 @@ namespace Program.Tests
 
         public bool CheckLicence() => CurrentPackage.CheckLicence();
 
+        public string WallPlusOutput() => RevitSideTests.Output(() => new JaltaTia.Revit.WallPlus.Core { Action = "cModifyFrame" }.Start());
+
         public int MainButtonPixel(bool update)
         {
             var button = new DropDownButton();

@@ -1,5 +1,3 @@
-using JaltaTia.Geometry.Classes;
-using JaltaTia.Revit.FramingDimensioning.Plugin.SettingDimensionLine.RoundRebars;
 using Autodesk.Revit.DB;
 
 namespace JaltaTia.Revit.SmartAssemblies.TMP.DimensionSystem.HostedElements.Rebars

@@ -1,5 +1,4 @@
 using JaltaTia.BimCore.Enums;
-using JaltaTia.BimCore.Models.Documents;
 using JaltaTia.BimCore.Models.Parameters;
 using JaltaTia.Revit.Extentions.Utilities;
 using Autodesk.Revit.DB;
