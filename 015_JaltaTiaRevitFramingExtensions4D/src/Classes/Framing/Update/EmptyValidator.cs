@@ -1,5 +1,4 @@
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
 
 namespace JaltaTia.Revit.FramingExtensions4D.Classes.Framing.Update;

@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using JaltaTia.Revit.FramingExtensions4D.Classes.Library.ViewModel;
 
 namespace JaltaTia.Revit.FramingExtensions4D.Classes.Library.View
 {

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using JaltaTia.Revit.FramingExtensions4D.Classes.Library.ViewModel;
 using JaltaTia.Wpf.Preload;
 
 namespace JaltaTia.Revit.FramingExtensions4D.Classes.Library.View

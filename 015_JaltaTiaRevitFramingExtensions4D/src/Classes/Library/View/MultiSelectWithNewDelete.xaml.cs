@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using JaltaTia.Revit.FramingExtensions4D.Classes.Library.ViewModel;
 
 namespace JaltaTia.Revit.FramingExtensions4D.Classes.Library.View
 {

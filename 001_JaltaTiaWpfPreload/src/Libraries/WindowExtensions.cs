@@ -1,0 +1,27 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows;
+using System.Windows.Interop;
+
+namespace JaltaTia.Wpf.Extensions
+{
+    public static class WindowExtensions
+    {
+        const int GWL_STYLE = -16;
+        const int WS_MAXIMIZEBOX = 0x10000;
+        const int WS_MINIMIZEBOX = 0x20000;
+
+        [DllImport("user32.dll")]
+        static extern int GetWindowLong(IntPtr hwnd, int index);
+
+        [DllImport("user32.dll")]
+        static extern int SetWindowLong(IntPtr hwnd, int index, int value);
+
+        /// <summary>Removes the minimize and maximize boxes from the window's caption.</summary>
+        public static void HideMinimizeAndMaximizeButtons(this Window window)
+        {
+            var hwnd = new WindowInteropHelper(window).Handle;
+            SetWindowLong(hwnd, GWL_STYLE, GetWindowLong(hwnd, GWL_STYLE) & ~(WS_MAXIMIZEBOX | WS_MINIMIZEBOX));
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace JaltaTia.Wpf.Styles
+{
+    /// <summary>Constructed only so that this assembly and its styles are loaded.</summary>
+    public class WpfStylesPreload
+    {
+    }
+}
