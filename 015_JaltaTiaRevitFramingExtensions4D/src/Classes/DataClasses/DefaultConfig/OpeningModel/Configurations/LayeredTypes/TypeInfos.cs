@@ -11,12 +11,7 @@ namespace JaltaTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.O
     }
 
     /// <summary>A framing type as a saved configuration holds it.</summary>
-    public class SerializedType
+    public class SerializedType : CommonTypeInfoBase
     {
-        public string TypeName { get; set; }
-        public string TypeFamilyName { get; set; }
-        public string TypeUID { get; set; }
-        public double Width { get; set; }
-        public double Depth { get; set; }
     }
 }
