@@ -137,7 +137,7 @@ namespace JaltaTia.Revit.SmartSheets
 
         public static string RuleParameterName_KeepCrop = "KeepCrop";
 
-        public static string RuleParameterToolTip_KeepCrop = Localization.GetString("toolTipDescriptionCrop");
+        public static string RuleParameterToolTip_KeepCrop = Localization.GetString("toolTipDescriptionKeepCrop");
         /// <summary>
         /// Закрашивание
         /// </summary>

@@ -42,6 +42,8 @@ namespace JaltaTia.Revit.SmartSheets.UserControls
                 {
                     #region Очищаем
                     //очистка коллекции приложений
+                    Tools4RevitItemManager.DisposeItems(UCTools4Revit.allToolsBimExtentions);
+                    Tools4RevitItemManager.DisposeItems(UCTools4Revit.allToolsExtentions);
                     if (UCTools4Revit.allToolsBimExtentions != null) UCTools4Revit.allToolsBimExtentions.Clear();
                     if (UCTools4Revit.allToolsExtentions != null) UCTools4Revit.allToolsExtentions.Clear();
                     //очищение контрола выбора категории

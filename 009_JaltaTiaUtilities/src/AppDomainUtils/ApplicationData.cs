@@ -641,16 +641,16 @@ namespace JaltaTia.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// Copy then delete: the target is cleared first because File.Copy does not overwrite.
-        /// Failures are silent, and a failure after the copy leaves both files.
+        /// Copy then delete: the copy overwrites the target, so the target is replaced only when
+        /// the copy succeeds. Failures are silent, and a failure after the copy leaves both files.
         /// </summary>
         public static void RenameFile(string pathOld, string pathNew)
         {
             try
             {
                 string fileNameOld = GetFileName(pathOld, false);
-                string fileNameNew = GetFileName(pathNew, true);
-                System.IO.File.Copy(fileNameOld, fileNameNew);
+                string fileNameNew = GetFileName(pathNew, false);
+                System.IO.File.Copy(fileNameOld, fileNameNew, true);
                 System.IO.File.Delete(fileNameOld);
             }
             catch (Exception ex)
@@ -718,15 +718,15 @@ namespace JaltaTia.Utilities.AppDomainUtils
 
         /// <summary>
         /// Returns the new path, or an empty string when the copy fails. An existing target is
-        /// deleted first.
+        /// overwritten only when the copy succeeds.
         /// </summary>
         public static string CopyFile2IsolatedStorage(string sourceFullFileName, string destinationFileName)
         {
-            string fileNameNew = GetFileName(destinationFileName, true);
+            string fileNameNew = GetFileName(destinationFileName, false);
 
             try
             {
-                System.IO.File.Copy(sourceFullFileName, fileNameNew);
+                System.IO.File.Copy(sourceFullFileName, fileNameNew, true);
                 return fileNameNew;
             }
             catch

@@ -207,9 +207,8 @@ namespace JaltaTia.Utilities.AppDomainUtils
             try
             {
                 string helpURL = GetHelpUrl();
-                // GetHelpUrl returns "" by default, not null, so an empty URL still reaches
-                // OpenLink.
-                if (helpURL != null)
+                // GetHelpUrl returns "" by default, so an empty URL is skipped like a null one.
+                if (!string.IsNullOrEmpty(helpURL))
                 {
                     WebUtils.HttpLinkLauncher.OpenLink(helpURL);
                 }

@@ -24,11 +24,12 @@ namespace JaltaTia.T4RAdds
             #region Clear Data
 
             // Resetting the shared dictionary lets this method be called again to rebuild the
-            // lists, for example after the display language changes, without keeping stale items.
-            // The dictionary is passed in so the caller keeps the same instance for
-            // FillFlowLayoutPanelByCategory.
+            // lists, for example after the display language changes, without keeping stale items;
+            // the stale items are disposed. The dictionary is passed in so the caller keeps the
+            // same instance for FillFlowLayoutPanelByCategory.
             if (AllTools != null)
             {
+                DisposeItems(AllTools);
                 AllTools.Clear();
             }
 
@@ -213,9 +214,10 @@ namespace JaltaTia.T4RAdds
 
             // As in FillTools4RevitProducts, the dictionary is emptied first so the Add calls
             // below cannot meet a key from an earlier fill. The same dictionary instance is then
-            // reused by the caller.
+            // reused by the caller. The items of the earlier fill are disposed.
             if (AllTools != null)
             {
+                DisposeItems(AllTools);
                 AllTools.Clear();
             }
 
@@ -508,6 +510,18 @@ namespace JaltaTia.T4RAdds
                 combobox.SelectedIndex = 0;
             }
             #endregion
+        }
+
+        /// <summary>
+        /// Disposes the items of every list, so that a refill releases the window handles of the
+        /// items it drops.
+        /// </summary>
+        public static void DisposeItems(Dictionary<string, List<Tools4RevitItem>> AllTools)
+        {
+            if (AllTools == null)
+                return;
+            foreach (var item in AllTools.Values.Where(items => items != null).SelectMany(items => items))
+                item?.Dispose();
         }
 
         /// <summary>

@@ -20,7 +20,7 @@ public class ViewConfigItem
     public bool SetViewName(View view, string name, string viewNamePrefix = "",
         bool tryToSetOtherNameIfFailedToSetPassedOne = false, bool addErrorsToLog = true)
     {
-        // Any exception outside the loop is swallowed and also returns true.
+        // Any exception outside the loop is logged with its message and returns false.
         try
         {
             // A null view or a blank combined name skips renaming and returns true.
@@ -77,8 +77,12 @@ public class ViewConfigItem
                 }
             }
         }
-        catch
+        catch (System.Exception ex)
         {
+            if (addErrorsToLog)
+                AssemblyErrorLoger.Log(ReportItemType.ERROR, view, ex.Message);
+
+            return false;
         }
 
         return true;
