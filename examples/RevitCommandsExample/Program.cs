@@ -36,7 +36,7 @@ namespace RevitCommandsExample
             };
             var swallower = new CantReplaceWarningSwallower();
             foreach (var failures in failureLists)
-                Console.WriteLine("Failures " + failures.Length + ": " + swallower.PreprocessFailures(new FailuresAccessor("Replace type", failures)));
+                Console.WriteLine("Failures " + failures.Length + ": " + swallower.PreprocessFailures(new FailuresAccessor(failures)));
         }
     }
 }

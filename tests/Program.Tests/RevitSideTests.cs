@@ -70,7 +70,7 @@ namespace Program.Tests
             var other = new FailureMessageAccessor(new FailureDefinitionId(Guid.NewGuid()), FailureResolutionType.Default, FailureResolutionType.FixElements);
             var cannotMakeType = new FailureMessageAccessor(new FailureDefinitionId(BuiltInFailures.FamilyFailures.CannotMakeTypeCB.Guid));
             var triedThrice = new FailureMessageAccessor(new FailureDefinitionId(Guid.NewGuid()), FailureResolutionType.Default, FailureResolutionType.FixElements, FailureResolutionType.DeleteElements);
-            FailureProcessingResult Preprocess(params FailureMessageAccessor[] failures) => swallower.PreprocessFailures(new FailuresAccessor("Replace", failures));
+            FailureProcessingResult Preprocess(params FailureMessageAccessor[] failures) => swallower.PreprocessFailures(new FailuresAccessor(failures));
 
             Assert.Equal(FailureProcessingResult.Continue, Preprocess());
             Assert.Equal(FailureProcessingResult.Continue, Preprocess(other));

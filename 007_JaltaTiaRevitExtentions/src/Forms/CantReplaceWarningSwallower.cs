@@ -1,7 +1,5 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using Microsoft.VisualBasic;
-using System.Collections.Generic;
 
 namespace JaltaTia.Revit.Extentions.Forms
 {
@@ -13,11 +11,8 @@ namespace JaltaTia.Revit.Extentions.Forms
         /// <inheritdoc />
         public FailureProcessingResult PreprocessFailures(FailuresAccessor failuresAccessor)
         {
-            var failureList = new List<FailureResolutionType>();
-            var failureTypes = new List<FailureMessageAccessor>();
-            var fma = failuresAccessor.GetFailureMessages();
-            var trans = failuresAccessor.GetTransactionName();
-            foreach (var failure in fma)
+            var failureMessages = failuresAccessor.GetFailureMessages();
+            foreach (var failure in failureMessages)
             {
                 // Stops retrying once three resolution types have been attempted for this failure,
                 // so repeated regeneration cannot loop; the first such failure ends the scan.

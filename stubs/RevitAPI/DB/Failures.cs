@@ -68,18 +68,14 @@ namespace Autodesk.Revit.DB
 
     public class FailuresAccessor
     {
-        readonly string transactionName;
         readonly IList<FailureMessageAccessor> messages;
 
-        public FailuresAccessor(string transactionName, IList<FailureMessageAccessor> messages)
+        public FailuresAccessor(IList<FailureMessageAccessor> messages)
         {
-            this.transactionName = transactionName;
             this.messages = messages;
         }
 
         public IList<FailureMessageAccessor> GetFailureMessages() => messages;
-
-        public string GetTransactionName() => transactionName;
 
         public IList<FailureResolutionType> GetAttemptedResolutionTypes(FailureMessageAccessor failure) => failure.AttemptedResolutionTypes;
     }
