@@ -1,7 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using JaltaTia.Utilities;namespace JaltaTia.T4RAdds
+using JaltaTia.Utilities;
+
+namespace JaltaTia.T4RAdds
 {
     /// <summary>
     /// OLD
@@ -42,7 +44,9 @@ using JaltaTia.Utilities;namespace JaltaTia.T4RAdds
 
             if (!(toolItemBg is null))
                 this.toolItemBg = toolItemBg;
-        }        private void Tools4RevitItem_Load(object sender, EventArgs e)
+        }
+
+        private void Tools4RevitItem_Load(object sender, EventArgs e)
         {
             // Null or empty values leave the designer placeholder text in place.
             if (!(string.IsNullOrEmpty(toolName)))
@@ -62,7 +66,6 @@ using JaltaTia.Utilities;namespace JaltaTia.T4RAdds
                 using (var graphics = CreateGraphics())
                 {
                     dpiX = graphics.DpiX;
-                    float dpiY = graphics.DpiY;
                 }
 
                 // Any DPI other than 96, lower or higher, swaps in the larger background. If
@@ -86,7 +89,9 @@ using JaltaTia.Utilities;namespace JaltaTia.T4RAdds
                 // If measuring fails, the button falls back to its designer minimum of 90 pixels.
                 this.cButtonReadMore.Width = this.cButtonReadMore.MinimumSize.Width;
             }
-        }        private void cButtonReadMore_ClickButtonArea(object Sender, MouseEventArgs e)
+        }
+
+        private void cButtonReadMore_ClickButtonArea(object Sender, MouseEventArgs e)
         {
             // With no link, a click does nothing. Launcher errors are swallowed so the click
             // handler never throws.
