@@ -15,7 +15,7 @@ namespace JaltaTia.Utilities.AppDomainUtils
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
             // Reads a different key (LibraryPathFull) from the one set by SetComponentLibaryPath.
-            return GetValue("PelreLiaRevitBidExtentionsF22.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF22.LibraryPathFull", "");
         }
         public static void SetComponentLibaryPath(string path)
         {
@@ -30,7 +30,7 @@ namespace JaltaTia.Utilities.AppDomainUtils
         }
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF22.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF22.LibraryPath", "");
         }
         public static void SetComponentLibaryPathDomain(string path)
         {
@@ -47,7 +47,7 @@ namespace JaltaTia.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("JaltaTia.Domain.LibraryPath", "").ToString();
+                return GetValue("JaltaTia.Domain.LibraryPath", "");
             }
             catch
             {
@@ -60,7 +60,7 @@ namespace JaltaTia.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -73,15 +73,15 @@ namespace JaltaTia.Utilities.AppDomainUtils
         {
             try
             {
-                System.AppDomain.CurrentDomain.SetData(code, value as object);
+                System.AppDomain.CurrentDomain.SetData(code, value);
             }
             catch { }
         }
         /// <summary>
         /// Any stored object is returned through ToString. Missing keys or errors return
-        /// defaulValue, so callers never see an exception.
+        /// defaultValue, so callers never see an exception.
         /// </summary>
-        public static string GetValue(string code, string defaulValue)
+        public static string GetValue(string code, string defaultValue)
         {
             try
             {
@@ -92,13 +92,13 @@ namespace JaltaTia.Utilities.AppDomainUtils
                 }
                 else
                 {
-                    return defaulValue;
+                    return defaultValue;
                 }
             }
             catch
             {
             }
-            return defaulValue;
+            return defaultValue;
         }
         /// <summary>
         /// Checks both the main and the CLT sub-product keys for "DOCUMENTATION"; the comparison is
@@ -172,7 +172,7 @@ namespace JaltaTia.Utilities.AppDomainUtils
         }
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF22.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF22.ComponentDisplayName", "");
         }
         public static void SetActiveFunction(string value)
         {
@@ -180,11 +180,11 @@ namespace JaltaTia.Utilities.AppDomainUtils
         }
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF22.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF22.ActiveFunction", "");
         }
         public static string GetComponentName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF22.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF22.ComponentName", "tools4revit");
         }
         public static void SetDisplayVersion(string displayVersion)
         {
@@ -192,7 +192,7 @@ namespace JaltaTia.Utilities.AppDomainUtils
         }
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF22.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF22.DisplayVersion", "");
         }
         public static void SetComponentProgramDataForlder(string programDataForlder)
         {
@@ -200,7 +200,7 @@ namespace JaltaTia.Utilities.AppDomainUtils
         }
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF22.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF22.ProgramDataForlder", "");
         }
         public static void ShowHelp()
         {
