@@ -47,10 +47,10 @@ public class FrameAsyncMainViewVM : IMovableMenuViewMainVM, IDisposable
 	{
 		_disposed = true;
 	}
-	public FrameAsyncMainViewVM(UIApplication uiApp, FramingSettingsPathsInjector framingSettingsPathsIncestorCLT,
+	public FrameAsyncMainViewVM(UIApplication uiApp, FramingSettingsPathsInjector framingSettingsPathsInjectorCLT,
 		bool createInsideNewCollapsableView = true)
 	{
-		_framingSettingsPathsInjectorCLT = framingSettingsPathsIncestorCLT;
+		_framingSettingsPathsInjectorCLT = framingSettingsPathsInjectorCLT;
 		Title = Ac.Mui.Localization.GetString("CreateFrameMainView");
 		// Clearing the static flag here marks a menu as open for the whole process. Callers check
 		// Disposed to avoid opening a second copy.

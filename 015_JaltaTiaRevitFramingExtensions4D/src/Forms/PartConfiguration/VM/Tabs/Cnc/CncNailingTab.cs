@@ -12,7 +12,7 @@ namespace JaltaTia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
         {
             TAG = "CncNailingTab";
             DisplayName = FramingLocalizationUtils.GetString("globalCaptionSheathingCncNailing", "");
-            GroupBoxDisplayName = FramingLocalizationUtils.GetString("globalCaptionSheathingCncNailing", ""); ;
+            GroupBoxDisplayName = FramingLocalizationUtils.GetString("globalCaptionSheathingCncNailing", "");
             BaseImagePath = @"pack://application:,,,/JaltaTia.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\CNC\";
             BaseImageName = "CNC_Nailing_Tab1";
             // Runs after the folder and stem are set, so that the default previews resolve.
